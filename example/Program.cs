@@ -48,7 +48,7 @@ void Show()
 	Console.WriteLine(string.Join(" ", objects.FindAll(o => o.active).ConvertAll(o => o.name)));
 }
 
-foreach (var o in objects.ToArray()) o.SendMessage("Start");
+foreach (var o in objects) o.SendMessage("Start");
 Show();
 string line;
 while ((line = Console.ReadLine()) != null)
